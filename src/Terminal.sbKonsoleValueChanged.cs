@@ -1,0 +1,25 @@
+using System.Timers;            // hier Timer
+using System.Windows.Threading; // hier DispatcherTimer
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Media;
+using System.Windows.Media.Animation;
+using Win32;
+
+using SF = System.Windows.Forms;
+using SD = System.Drawing;
+using MyPointer_Lib2;
+
+using LCARS_Terminal.Properties;
+
+using Microsoft.Win32;
+using System.Windows.Threading;
+
+using WaveLib.AudioMixer;                                   // siehe WaveLibSharp (Codeplex)
+using CoreAudioApi;                                         // siehe CoreAudioAPI (Codeplex)
+
+namespace LCARS_Terminal
+{
+    public partial class Terminal { }
+}
