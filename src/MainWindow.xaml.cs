@@ -76,7 +76,7 @@ namespace LCARS_Terminal
         /// cpuTimer initializer below, so it has to hold its interval before an instance is
         /// created.
         /// </summary>
-        private static int cpuDelay;
+        private static int cpuDelay = 1000;
         private long DrvArcSum;
         private float ActCPUusage;
         private float LastCPUusage;

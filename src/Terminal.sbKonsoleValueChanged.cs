@@ -21,5 +21,18 @@ using CoreAudioApi;                                         // siehe CoreAudioAP
 
 namespace LCARS_Terminal
 {
-    public partial class Terminal { }
+    public partial class Terminal
+    {
+        /// <summary>
+        /// Moves the appointment list so that the appointment at Value stands first.
+        /// </summary>
+        private void sbKonsole_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+        {
+            for (int i = 0; i < gridTerminList.Children.Count; i++)
+            {
+                TerminLabel lbl = (TerminLabel)gridTerminList.Children[i];
+                lbl.Margin = new Thickness(0, (i - (int)sbKonsole.Value) * lbl.Height, 0, 0);
+            }
+        }
+    }
 }

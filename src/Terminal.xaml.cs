@@ -32,6 +32,36 @@ namespace LCARS_Terminal
     /// </summary>
     public partial class Terminal
     {
+        public Terminal()
+        {
+            InitializeComponent();
+            // fünf Termine je Konsolenseite, neben der Scrollbar
+            TerminLabel.KonsoleSize = new Size(sizeKonsoleOrg.Width - sbKonsole.Width, sizeKonsoleOrg.Height / 5);
+            ShowTermine();
+        }
+        /// <summary>
+        /// Reads the appointments, one a line, from Termine.txt in the working directory and lists
+        /// them in the Konsole.
+        /// </summary>
+        private void ShowTermine()
+        {
+            gridTerminList.Children.Clear();
+            foreach (string termin in File.ReadAllLines(Directory.GetCurrentDirectory() + "\\Termine.txt"))
+            {
+                TerminLabel lbl = new TerminLabel();
+                lbl.Content = termin;
+                lbl.Width = TerminLabel.KonsoleSize.Width;
+                lbl.Height = TerminLabel.KonsoleSize.Height;
+                lbl.HorizontalAlignment = HorizontalAlignment.Left;
+                lbl.VerticalAlignment = VerticalAlignment.Top;
+                lbl.MouseDoubleClick += lblTermin_MouseDoubleClick;
+                gridTerminList.Children.Add(lbl);
+            }
+            sbKonsole.Maximum = Math.Max(0, gridTerminList.Children.Count - 1);
+            sbKonsole.Value = 0;
+            sbKonsole_ValueChanged(sbKonsole, null);
+            TermineLoaded = true;
+        }
         /// <summary>
         /// Swaps the ship image between its two variants, using the current file name to decide
         /// which one is showing. The Source must be a BitmapImage with a UriSource, or the cast or
