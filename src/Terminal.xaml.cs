@@ -38,6 +38,8 @@ namespace LCARS_Terminal
             // fünf Termine je Konsolenseite, neben der Scrollbar
             TerminLabel.KonsoleSize = new Size(sizeKonsoleOrg.Width - sbKonsole.Width, sizeKonsoleOrg.Height / 5);
             ShowTermine();
+            imgVoyagerTop.Source = new BitmapImage(new Uri(Directory.GetCurrentDirectory() + "\\images\\starship_VoyagerA-2_bldg_stage-detailed_Kathrine_big.png", UriKind.Absolute));
+            imgVoyagerBottom.Source = imgVoyagerTop.Source;
         }
         /// <summary>
         /// Reads the appointments, one a line, from Termine.txt in the working directory and lists
@@ -83,10 +85,14 @@ namespace LCARS_Terminal
             }
             else // Donna ist vorne
             {
-                source.Source = new BitmapImage(new Uri(Directory.GetCurrentDirectory() + "\\images\\starship_VoyagerA-2_bldg_stage-detailed_big.png", UriKind.Absolute));
+                source.Source = new BitmapImage(new Uri(Directory.GetCurrentDirectory() + "\\images\\starship_VoyagerA-2_bldg_stage-detailed_Kathrine_big.png", UriKind.Absolute));
                 imgVoyagerTop.ToolTip = "Flugzeugaufsicht des Flugkörpers" + System.Environment.NewLine + "zum Wechseln klicken";
                 imgVoyagerBottom.ToolTip = "Flugzeugaufsicht des Flugkörpers" + System.Environment.NewLine + "zum Wechseln klicken";
             }
+        }
+        private void imgVoyager_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+        {
+            SwitchVoyager((Image)sender);
         }
         /// <summary>
         /// The first double-click only loads the appointments. Later double-clicks ask whether the
