@@ -19,7 +19,6 @@ using MyPointer_Lib2;
 using LCARS_Terminal.Properties;
 
 using Microsoft.Win32;
-using System.Windows.Threading;
 
 using WaveLib.AudioMixer;                                   // siehe WaveLibSharp (Codeplex)
 using CoreAudioApi;                                         // siehe CoreAudioAPI (Codeplex)
@@ -38,10 +37,7 @@ namespace LCARS_Terminal
         /// Used with SendMessage to start the screen saver through a system command.
         /// </summary>
         private const int WM_SYSCOMMAND = 0x0112;
-        /// <summary>
-        /// The OR with zero leaves 0xF140 unchanged.
-        /// </summary>
-        private const int SC_SCREENSAVE = 0xF140 | 0x0000; //starts the screen saver. 
+        private const int SC_SCREENSAVE = 0xF140; //starts the screen saver. 
 
         /// <summary>
         /// Layout constants in pixels for the corner and bar pieces and for the scroll step of the

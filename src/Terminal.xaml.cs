@@ -20,7 +20,6 @@ using MyPointer_Lib2;
 using LCARS_Terminal.Properties;
 
 using Microsoft.Win32;
-using System.Windows.Threading;
 
 using WaveLib.AudioMixer;                                   // siehe WaveLibSharp (Codeplex)
 using CoreAudioApi;                                         // siehe CoreAudioAPI (Codeplex)
